@@ -14,6 +14,9 @@ namespace EcrHost_CS
         public delegate int dlgCb();
         private dlgCb ecrDlgSignature;
 
+        private CommonCadWrapper.GpePosLib.PrintCB printRelay;
+        private CommonCadWrapper.GpePosLib.DialogCB dialogRelay;
+
         public CommonCADWrapper()
         {
 
@@ -73,9 +76,9 @@ namespace EcrHost_CS
         public int regPrinter(prnCb inPrinter)
         {
             ecrPrinter = inPrinter;
-            // The delegate passed here is created inline, so nothing here keeps it referenced
-            // after the call returns.
-            return CommonCadWrapper.GpePosLib.RegisterPrintCB(textPrinterRutine);
+            // The relay delegate is kept in a field, so it lives as long as the library may call it.
+            printRelay = textPrinterRutine;
+            return CommonCadWrapper.GpePosLib.RegisterPrintCB(printRelay);
         }
         /// <summary>
         /// Same pattern as regPrinter, for the signature dialog.
@@ -83,7 +86,8 @@ namespace EcrHost_CS
         public int regDialog(dlgCb inDialog)
         {
             ecrDlgSignature = inDialog;
-            return CommonCadWrapper.GpePosLib.RegisterDialogCB(generalDialogRutine);
+            dialogRelay = generalDialogRutine;
+            return CommonCadWrapper.GpePosLib.RegisterDialogCB(dialogRelay);
         }
 
         /// <summary>
@@ -127,12 +131,9 @@ namespace EcrHost_CS
             return new CommonCadWrapper.RefundResponse(ptr);
         }
 
-        /// <summary>
-        /// The tree is created with the refund class id while the run uses the close-totals id.
-        /// </summary>
         public CommonCadWrapper.SubTotalsResponse posSubTotals()
         {
-            int ptr = CommonCadWrapper.GpePosLib.CreatePrmTree(CommonCadWrapper.GpeTrxClass.GPE_TRX_REFUND_CID);
+            int ptr = CommonCadWrapper.GpePosLib.CreatePrmTree(CommonCadWrapper.GpeTrxClass.GPE_TRX_CLOSE_TOTALS);
             CommonCadWrapper.EmptyTrx.checkPositive(ptr, "Creation Root Tree Failed\n");
 
             new CommonCadWrapper.SubTotalsRequest(ptr);
@@ -146,7 +147,7 @@ namespace EcrHost_CS
         /// </summary>
         public CommonCadWrapper.CloseTotalsResponse posCloseTotals(CommonCadWrapper.CloseTotalsIn inSum)
         {
-            int ptr = CommonCadWrapper.GpePosLib.CreatePrmTree(CommonCadWrapper.GpeTrxClass.GPE_TRX_REFUND_CID);
+            int ptr = CommonCadWrapper.GpePosLib.CreatePrmTree(CommonCadWrapper.GpeTrxClass.GPE_TRX_CLOSE_TOTALS);
             CommonCadWrapper.EmptyTrx.checkPositive(ptr, "Creation Root Tree Failed\n");
 
             new CommonCadWrapper.CloseTotalsRequest(ptr, inSum);
