@@ -176,7 +176,7 @@ static void run_card(int handle, int class_id)
         n += snprintf(ticket + n, sizeof ticket - n, "CASHBACK  %d\n", cashback);
     n += snprintf(ticket + n, sizeof ticket - n, "CURRENCY  %d\n", get_int(handle, "Currency"));
     if (invoice != NULL)
-        n += snprintf(ticket + n, sizeof ticket - n, "INVOICE   %s\n", invoice);
+        n += snprintf(ticket + n, sizeof ticket - n, "INVOICE   %.64s\n", invoice);
     if (amount <= 0)
     {
         answer(handle, 1, "DECLINED");

@@ -257,7 +257,7 @@ namespace EcrHost_CS.Tests
 
             // Without its settings file the library stays closed and refuses every run.
             string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = Path.GetTempPath();
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             try
             {
                 using (Frm_EcrHost host = open())
