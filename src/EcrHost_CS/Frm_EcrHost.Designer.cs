@@ -489,7 +489,7 @@ namespace EcrHost_CS
             this.Controls.Add(this.Bt_LoadLibrary);
             this.Name = "Frm_EcrHost";
             this.Text = "EcrHost";
-            this.Load += new System.EventHandler(this.Frm_EcrHost_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Frm_EcrHost_FormClosed);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel2.ResumeLayout(false);

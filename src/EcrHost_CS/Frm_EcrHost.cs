@@ -198,6 +198,7 @@ namespace EcrHost_CS
             {
                 Rtb_Logger.AppendText("Signature Yes\n");
             }
+            sign.Dispose();
 
             Rtb_Logger.Refresh();
 
@@ -210,7 +211,7 @@ namespace EcrHost_CS
 
         }
 
-        private void Frm_EcrHost_Load(object sender, EventArgs e)
+        private void Frm_EcrHost_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (ei != null)
                 ei.closeIface();
