@@ -238,9 +238,6 @@ namespace EcrHost_CS.Tests
                 Assert.Equal("APPROVED", text(host, "Lb_TrxResult"));
                 Assert.Contains("AMOUNT    100\n", text(host, "Rtb_Printer"));
 
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-                GC.Collect();
                 using (answerSignature("Bt_Yes"))
                     run(host, "Bt_Payment", "5000");
                 Assert.Contains("Signature Yes\n", text(host, "Rtb_Logger"));
