@@ -187,8 +187,6 @@ namespace EcrHost_CS
             SignForm sign = new SignForm();
             sign.ShowDialog();
 
-            String res = sign.DialogResult.ToString();
-
             if (sign.DialogResult == DialogResult.No)
             {
                 ret = 1;
