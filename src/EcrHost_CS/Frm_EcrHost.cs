@@ -491,14 +491,14 @@ namespace EcrHost_CS
 
                 newTransation(sender);
 
-                CommonCadWrapper.SubTotalsResponse x;
+                CommonCadWrapper.SubTotalsResponse subTotalsRes;
 
-                x = ei.posSubTotals();
+                subTotalsRes = ei.posSubTotals();
 
 
-                if (x != null)
+                if (subTotalsRes != null)
                 {
-                    displayTrxResult(x);
+                    displayTrxResult(subTotalsRes);
                 }
 
 
@@ -546,17 +546,17 @@ namespace EcrHost_CS
                 totals.creditSum = trxSum.getTotalsCreditSum();
                 totals.cbSum = trxSum.getTotalsCBSum();
 
-                CommonCadWrapper.CloseTotalsResponse x;
+                CommonCadWrapper.CloseTotalsResponse closeTotalsRes;
 
 
                 // The host's own counts and sums go with the close request.
-                x = ei.posCloseTotals(totals);
+                closeTotalsRes = ei.posCloseTotals(totals);
 
 
-                if (x != null)
+                if (closeTotalsRes != null)
                 {
                     Rtb_Logger.AppendText(thisButton + " Finished\n");
-                    displayTrxResult(x);
+                    displayTrxResult(closeTotalsRes);
 
                     // The running totals are zeroed whenever a response comes back, approved or
                     // not; only an exception or a null response keeps them.
